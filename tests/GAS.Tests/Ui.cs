@@ -1,0 +1,91 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace GAS.Tests
+{
+    /// <summary>
+    /// One Windows Forms thread for the whole run. Tests hand it work and find the forms it opens,
+    /// modal ones included, as a user would see them.
+    /// </summary>
+    static class Ui
+    {
+        static Control marshal;
+
+        static Ui()
+        {
+            // The thread must not touch this class's statics while this constructor runs.
+            var ready = new ManualResetEvent(false);
+            Control created = null;
+            var thread = new Thread(() =>
+            {
+                created = new Control();
+                created.CreateControl();
+                ready.Set();
+                Application.Run();
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            ready.WaitOne();
+            marshal = created;
+        }
+
+        public static T Run<T>(Func<T> work) { return (T)marshal.Invoke(work); }
+
+        public static void Run(Action work) { marshal.Invoke(work); }
+
+        /// <summary>Starts work that may block in a modal dialog, without waiting for it.</summary>
+        public static void Post(Action work) { marshal.BeginInvoke(work); }
+
+        public static T Until<T>(Func<T> probe, int seconds = 20) where T : class
+        {
+            for (var end = DateTime.Now.AddSeconds(seconds); DateTime.Now < end; Thread.Sleep(100))
+            {
+                var found = Run(probe);
+                if (found != null) return found;
+            }
+            throw new TimeoutException("not seen within " + seconds + " s");
+        }
+
+        public static Form WaitForm(Func<Form, bool> match, int seconds = 20)
+        {
+            return Until(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f)), seconds);
+        }
+
+        public static T WaitForm<T>(int seconds = 20) where T : Form
+        {
+            return (T)WaitForm(f => f is T, seconds);
+        }
+
+        /// <summary>Waits for a message box with this caption, and answers it with its first button.</summary>
+        public static void Answer(string caption, int seconds = 20)
+        {
+            var box = WaitForm(f => f.Text == caption, seconds);
+            Post(() => Buttons(box).First().PerformClick());
+        }
+
+        public static bool IsOpen(Form form) { return Run(() => form.Visible); }
+
+        public static Button[] Buttons(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => c is Button ? new[] { (Button)c } : Buttons(c)).ToArray();
+        }
+
+        /// <summary>Clicks without waiting, since a click may open a modal dialog.</summary>
+        public static void Click(Form form, string text)
+        {
+            Post(() => Buttons(form).First(b => b.Text == text).PerformClick());
+        }
+
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(owner);
+        }
+    }
+}
