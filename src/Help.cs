@@ -46,7 +46,7 @@ namespace GAS
             textBoxHelp.Name = "textBoxHelp";
             textBoxHelp.ReadOnly = true;
             textBoxHelp.ScrollBars = ScrollBars.Vertical;
-            textBoxHelp.Size = new System.Drawing.Size(460, 308);
+            textBoxHelp.Size = new System.Drawing.Size(460, 330);
             textBoxHelp.TabIndex = 1;
             textBoxHelp.TabStop = false;
             textBoxHelp.Text =
@@ -71,7 +71,7 @@ namespace GAS
             // 
             // buttonOK
             // 
-            buttonOK.Location = new System.Drawing.Point(397, 326);
+            buttonOK.Location = new System.Drawing.Point(397, 348);
             buttonOK.Name = "buttonOK";
             buttonOK.Size = new System.Drawing.Size(75, 23);
             buttonOK.TabIndex = 0;
@@ -83,7 +83,7 @@ namespace GAS
             // 
             AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
-            ClientSize = new System.Drawing.Size(484, 361);
+            ClientSize = new System.Drawing.Size(484, 383);
             Controls.Add(buttonOK);
             Controls.Add(textBoxHelp);
             FormBorderStyle = FormBorderStyle.FixedDialog;

@@ -19,6 +19,9 @@ namespace GAS.Tests
 
         static Ui()
         {
+            // Documents\GAS must exist before a device window opens, as the program asks.
+            System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "/GAS");
+
             // The thread must not touch this class's statics while this constructor runs.
             var ready = new ManualResetEvent(false);
             Control created = null;
@@ -86,6 +89,13 @@ namespace GAS.Tests
         public static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>Runs one of the form's own event handlers, as its control would.</summary>
+        public static void Handler(object owner, string name, EventArgs args)
+        {
+            var handler = owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic);
+            Post(() => handler.Invoke(owner, new object[] { owner, args }));
         }
     }
 }
