@@ -807,9 +807,10 @@ namespace GAS
                     {
                         if (PrintFlag)
                         {
+                            string status = NewestFullResponse;
                             this.BeginInvoke((MethodInvoker)delegate
                             {
-                                textBox1.Text = NewestFullResponse + Environment.NewLine;
+                                textBox1.Text = status + Environment.NewLine;
                             });
                         }
                     }
@@ -971,9 +972,10 @@ namespace GAS
 
                         if (PrintFlag)
                         {
+                            string status = NewestFullResponse;
                             this.BeginInvoke((MethodInvoker)delegate
                             {
-                                textBox1.Text = NewestFullResponse + Environment.NewLine;
+                                textBox1.Text = status + Environment.NewLine;
                             });
                         }
                     }

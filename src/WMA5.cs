@@ -997,9 +997,10 @@ namespace GAS
                         wFlag = NewestFullResponse.Contains("W,");
                         if (PrintFlag)
                         {
+                            string status = NewestFullResponse;
                             this.BeginInvoke(new MethodInvoker(delegate
                             {
-                                textBox1.Text = NewestFullResponse + Environment.NewLine;
+                                textBox1.Text = status + Environment.NewLine;
                             }));
                         }
                     }

@@ -13,7 +13,7 @@ namespace GAS.Tests
     /// The device windows as the Choose Device menu opens them, before any analyzer is connected:
     /// legend, series switching, the Settings dialog and the picker.
     /// </summary>
-    public abstract class DeviceWindowTests<TWindow, TPicker, TSettings> : IDisposable
+    public abstract class DeviceWindowTests<TWindow, TPicker, TSettings> : MainWindow
         where TWindow : Form where TPicker : Form where TSettings : Form
     {
         protected abstract int MenuIndex { get; }
@@ -26,30 +26,20 @@ namespace GAS.Tests
         protected abstract string LastSetting { get; }
         protected abstract string LastTitle { get; }
 
-        readonly GAS_Main main;
-
         protected DeviceWindowTests()
         {
             Properties.Settings.Default.Reset();
-            main = Ui.Run(() => { var f = new GAS_Main(); f.Show(); return f; });
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            Ui.Run(() => main.Close());
+            base.Dispose();
             Properties.Settings.Default.Reset();
         }
 
         static string Setting(string name) { return (string)Properties.Settings.Default[name]; }
 
-        protected TWindow OpenFromMenu()
-        {
-            var before = Ui.Run(() => Application.OpenForms.Cast<Form>().ToList());
-            Ui.Run(() => ((ToolStripMenuItem)main.MainMenuStrip.Items[0]).DropDownItems[MenuIndex].PerformClick());
-            return (TWindow)Ui.WaitForm(f => f is TWindow && !before.Contains(f));
-        }
-
-        static Chart ChartOf(Form window) { return Ui.Field<Chart>(window, "chart1"); }
+        protected TWindow OpenFromMenu() { return (TWindow)Open(MenuIndex, typeof(TWindow)); }
 
         static LegendItem Row(Chart chart, int row) { return chart.Legends["Legend1"].CustomItems[row]; }
 

@@ -37,6 +37,7 @@ namespace GAS.Tests
             thread.Start();
             ready.WaitOne();
             marshal = created;
+            SerialEvents.Start();
         }
 
         public static T Run<T>(Func<T> work) { return (T)marshal.Invoke(work); }
@@ -75,15 +76,25 @@ namespace GAS.Tests
 
         public static bool IsOpen(Form form) { return Run(() => form.Visible); }
 
-        public static Button[] Buttons(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => c is Button ? new[] { (Button)c } : Buttons(c)).ToArray();
-        }
+        public static Button[] Buttons(Control parent) { return All<Button>(parent); }
 
         /// <summary>Clicks without waiting, since a click may open a modal dialog.</summary>
         public static void Click(Form form, string text)
         {
-            Post(() => Buttons(form).First(b => b.Text == text).PerformClick());
+            Post(() => Buttons(form).First(b => b.Text.Replace("&", "") == text).PerformClick());
+        }
+
+        /// <summary>Answers the save dialog with this title with a file name.</summary>
+        public static void SaveAs(string title, string path)
+        {
+            var dialog = WaitForm(f => f.Text == title);
+            Run(() => All<ComboBox>(dialog).First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path);
+            Click(dialog, "Save");
+        }
+
+        public static T[] All<T>(Control parent) where T : Control
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => (c is T ? new[] { (T)c } : new T[0]).Concat(All<T>(c))).ToArray();
         }
 
         public static T Field<T>(object owner, string name)
