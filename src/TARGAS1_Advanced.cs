@@ -1,67 +1,13 @@
-using System;
-using System.ComponentModel;
-using System.Windows.Forms;
-
 namespace GAS
 {
     /// <summary>
-    /// Shows the raw lines that the TARGAS-1 window receives while this window is open.
+    /// The raw lines of the TARGAS-1 window, while open.
     /// </summary>
-    public class TARGAS1_Advanced : Form
+    public class TARGAS1_Advanced : AdvancedForm
     {
-        private IContainer components;
-        private TextBox textBoxRaw;
-
         public TARGAS1_Advanced(TARGAS1 form)
+            : base("TARGAS-1 Advanced")
         {
-            InitializeComponent();
-        }
-
-        /// <summary>
-        /// Adds the text at the end and scrolls to it.
-        /// </summary>
-        public void Append(string text)
-        {
-            textBoxRaw.AppendText(text);
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        private void InitializeComponent()
-        {
-            textBoxRaw = new TextBox();
-            SuspendLayout();
-            // 
-            // textBoxRaw
-            // 
-            textBoxRaw.BackColor = System.Drawing.Color.Linen;
-            textBoxRaw.Dock = DockStyle.Fill;
-            textBoxRaw.Multiline = true;
-            textBoxRaw.Name = "textBoxRaw";
-            textBoxRaw.ReadOnly = true;
-            textBoxRaw.ScrollBars = ScrollBars.Vertical;
-            textBoxRaw.TabIndex = 0;
-            // 
-            // TARGAS1_Advanced
-            // 
-            AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            AutoScaleMode = AutoScaleMode.Font;
-            ClientSize = new System.Drawing.Size(584, 411);
-            Controls.Add(textBoxRaw);
-            Name = "TARGAS1_Advanced";
-            ShowIcon = false;
-            ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterParent;
-            Text = "TARGAS-1 Advanced";
-            ResumeLayout(false);
-            PerformLayout();
         }
     }
 }

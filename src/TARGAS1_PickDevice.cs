@@ -1,130 +1,13 @@
-using System;
-using System.ComponentModel;
-using System.Windows.Forms;
-
 namespace GAS
 {
-    public class TARGAS1_PickDevice : Form
+    /// <summary>
+    /// Lists the TARGAS-1s that the window's probe found and hands the chosen port back to it.
+    /// </summary>
+    public class TARGAS1_PickDevice : PickDeviceForm
     {
-        protected TARGAS1 CallingForm;
-        private IContainer components;
-        private ListBox listBoxDevices;
-        private Button buttonOK;
-        private Button buttonCancel;
-
         public TARGAS1_PickDevice(TARGAS1 form)
+            : base(form.AvailableDevices, port => form.SelectedPort = port, "Available TARGAS-1s")
         {
-            CallingForm = form;
-            InitializeComponent();
-        }
-
-        private void PickDevice_Load(object sender, EventArgs e)
-        {
-            // The items' ToString text is what gets shown and parsed.
-            listBoxDevices.DataSource = CallingForm.AvailableDevices;
-        }
-
-        private void buttonOK_Click(object sender, EventArgs e)
-        {
-            // SelectedIndex is -1 when nothing is selected. Returning keeps the dialog open.
-            if (listBoxDevices.SelectedIndex == -1)
-            {
-                var r = MessageBox.Show("Please choose a COM port.",
-                                        "No Port Selected", MessageBoxButtons.OK);
-                if (r == DialogResult.OK)
-                { return; }
-            }
-            else
-            {
-                // Contains is case-sensitive, so only an upper-case "COM" counts as a port.
-                if (!listBoxDevices.SelectedItem.ToString().Contains("COM"))
-                {
-                    var s = MessageBox.Show(
-                        "Either an invalid COM port was selected, or " +
-                        "no COM port was available.\r\n\r\n" +
-                        "Press 'OK' to continue.",
-                        "Invalid Port", MessageBoxButtons.OK);
-                    if (s == DialogResult.OK)
-                    { return; }
-                }
-                else
-                {
-                    // Entries read "port - serial", so the port is the text before the first
-                    // space: "COM3" on Windows.
-                    var port = listBoxDevices.SelectedItem.ToString();
-                    CallingForm.SelectedPort = port.Substring(0, port.IndexOf(" "));
-                    Close();
-                }
-            }
-        }
-
-        private void buttonCancel_Click(object sender, EventArgs e)
-        {
-            // The string "null" is stored, not a null reference, to mark that no port was chosen.
-            CallingForm.SelectedPort = "null";
-            Close();
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-
-
-        private void InitializeComponent()
-        {
-            listBoxDevices = new ListBox();
-            buttonOK = new Button();
-            buttonCancel = new Button();
-            SuspendLayout();
-            // 
-            // listBoxDevices
-            // 
-            listBoxDevices.FormattingEnabled = true;
-            listBoxDevices.Location = new System.Drawing.Point(12, 10);
-            listBoxDevices.Name = "listBoxDevices";
-            listBoxDevices.Size = new System.Drawing.Size(160, 134);
-            listBoxDevices.TabIndex = 0;
-            // 
-            // buttonOK
-            // 
-            buttonOK.Location = new System.Drawing.Point(12, 150);
-            buttonOK.Name = "buttonOK";
-            buttonOK.Size = new System.Drawing.Size(75, 23);
-            buttonOK.TabIndex = 1;
-            buttonOK.Text = "OK";
-            buttonOK.UseVisualStyleBackColor = true;
-            buttonOK.Click += new EventHandler(buttonOK_Click);
-            // 
-            // buttonCancel
-            // 
-            buttonCancel.Location = new System.Drawing.Point(97, 150);
-            buttonCancel.Name = "buttonCancel";
-            buttonCancel.Size = new System.Drawing.Size(75, 23);
-            buttonCancel.TabIndex = 2;
-            buttonCancel.Text = "Cancel";
-            buttonCancel.UseVisualStyleBackColor = true;
-            buttonCancel.Click += new EventHandler(buttonCancel_Click);
-            // 
-            // TARGAS1_PickDevice
-            // 
-            AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            AutoScaleMode = AutoScaleMode.Font;
-            ClientSize = new System.Drawing.Size(184, 182);
-            ControlBox = false;
-            Controls.Add(buttonCancel);
-            Controls.Add(buttonOK);
-            Controls.Add(listBoxDevices);
-            Name = "TARGAS1_PickDevice";
-            StartPosition = FormStartPosition.Manual;
-            Text = "Available TARGAS-1s";
-            Load += new EventHandler(PickDevice_Load);
-            ResumeLayout(false);
         }
     }
 }

@@ -99,7 +99,11 @@ namespace GAS.Tests
 
         public static T Field<T>(object owner, string name)
         {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(owner);
+            for (var type = owner.GetType(); ; type = type.BaseType)
+            {
+                var field = type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                if (field != null) return (T)field.GetValue(owner);
+            }
         }
 
         /// <summary>Runs one of the form's own event handlers, as its control would.</summary>
