@@ -6,6 +6,8 @@
 # Builds DeviceStandIn if its exe is missing; before starting several at once, run
 # `dotnet build stubs/DeviceStandIn` first so they do not build it at the same time.
 if [ $# -lt 2 ]; then echo "usage: $0 SBA5|WMA5|TARGAS1 N [serial]" >&2; exit 2; fi
+# The serial-port shim is for the program's side only: the stand-in opens its pty twice.
+unset LD_PRELOAD
 here=$(cd "$(dirname "$0")" && pwd)
 exe=$here/DeviceStandIn/bin/Debug/net48/DeviceStandIn.exe
 [ -f "$exe" ] || dotnet build "$here/DeviceStandIn" -nologo -v q >&2 || exit 1

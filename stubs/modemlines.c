@@ -2,7 +2,7 @@
  * Mono's SerialPort.Open sets DTR/RTS and fails on a pty with "Inappropriate ioctl for device".
  * Under LD_PRELOAD, TIOCMGET/TIOCMSET/TIOCMBIS/TIOCMBIC that fail on a terminal succeed instead,
  * and TIOCMGET then reports DTR and RTS set. Every other ioctl goes to the real one unchanged.
- * Build: gcc -shared -fPIC -o stubs/modemlines.so stubs/modemlines.c -ldl
+ * Built with exclusiveports.c: gcc -shared -fPIC -o stubs/serialports.so stubs/modemlines.c stubs/exclusiveports.c -ldl
  */
 #define _GNU_SOURCE
 #include <dlfcn.h>
