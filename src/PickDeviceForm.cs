@@ -33,7 +33,7 @@ namespace GAS
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            // SelectedIndex is -1 when nothing is selected. Returning keeps the dialog open.
+            // SelectedIndex is -1 when nothing is selected. Only a good choice closes the dialog.
             if (listBoxDevices.SelectedIndex == -1)
             {
                 MessageBox.Show("Please choose a COM port.", "No Port Selected", MessageBoxButtons.OK);

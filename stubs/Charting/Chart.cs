@@ -61,7 +61,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         {
             ElementPosition p = a.Position;
             Size s = ClientSize;
-            return new RectangleF(p.X * s.Width / 100, p.Y * s.Height / 100, p.Width * s.Width / 100, p.Height * s.Height / 100);
+            return new RectangleF(0, 0, p.Width * s.Width / 100, p.Height * s.Height / 100);
         }
 
         private static string Label(double v) => v.ToString("G6", CultureInfo.InvariantCulture);
