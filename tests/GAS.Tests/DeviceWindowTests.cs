@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -159,6 +160,28 @@ namespace GAS.Tests
         protected override string LastSeries { get { return "Air Pressure"; } }
         protected override string LastSetting { get { return "Press_SBA5"; } }
         protected override string LastTitle { get { return "Air Pressure (mb)"; } }
+
+        [Fact]
+        public void SavedSBA5LimitsLeaveTheOtherWindowsTheirDefaults()
+        {
+            // From no saved file: Reset() does not clear the empty limits that a faulty save left.
+            var local = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+            foreach (var saved in Directory.GetDirectories(local).SelectMany(company => Directory.GetDirectories(company, "GAS.Tests_*")))
+                Directory.Delete(saved, true);
+            Properties.Settings.Default.Reload();
+
+            var window = OpenFromMenu();
+            Ui.Handler(window, "button2_Click", EventArgs.Empty);
+            var settings = Ui.WaitForm<SBA5_Settings>();
+            Ui.Run(() => Ui.Field<DataGridView>(settings, "dataGridLimits").Rows[2].Cells[2].Value = "600");
+            Ui.Click(settings, "OK");
+            Properties.Settings.Default.Reload();
+
+            var wma5 = ChartOf(Open(1, typeof(WMA5)));
+            var targas1 = ChartOf(Open(2, typeof(TARGAS1)));
+            foreach (var chart in new[] { wma5, targas1 })
+                Ui.Run(() => Assert.Equal(new[] { "0", "1000" }, chart.Legends["Legend1"].CustomItems[0].Cells.Skip(2).Select(c => c.Text)));
+        }
     }
 
     public class WMA5WindowTests : DeviceWindowTests<WMA5, WMA5_PickDevice, WMA5_Settings>
