@@ -173,7 +173,7 @@ namespace GAS.Tests
             var window = OpenFromMenu();
             Ui.Handler(window, "button2_Click", EventArgs.Empty);
             var settings = Ui.WaitForm<SBA5_Settings>();
-            Ui.Run(() => Ui.Field<DataGridView>(settings, "dataGridLimits").Rows[2].Cells[2].Value = "600");
+            Ui.Run(() => Ui.Field<DataGridView>(settings, "dataGridLimits").Rows[DefaultRow].Cells[2].Value = "600");
             Ui.Click(settings, "OK");
             Properties.Settings.Default.Reload();
 
