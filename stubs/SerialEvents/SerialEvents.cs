@@ -120,7 +120,10 @@ static class Launcher
         };
         AppDomain domain = AppDomain.CreateDomain("GAS", null, setup);
         ((Starter)domain.CreateInstanceFromAndUnwrap(typeof(Starter).Assembly.Location, typeof(Starter).FullName)).Start();
-        return domain.ExecuteAssembly(program);
+        int exitCode = domain.ExecuteAssembly(program);
+        // Mono leaves a window's chart thread waiting in Invoke once the window thread ends (Windows fails it), so end here.
+        Environment.Exit(exitCode);
+        return exitCode;
     }
 }
 
