@@ -50,11 +50,10 @@ namespace GAS
                 else
                 {
                     var port = listBoxDevices.SelectedItem.ToString();
-                    // Substring takes a start and a length, and here the length is the position of
-                    // the first space. For "COM3 (EGM-5)", IndexOf("COM") is 0 and IndexOf(" ") is
-                    // 4, which gives "COM3".
+                    // The port name runs from "COM" to the next space or the end: "COM3 (EGM-5)"
+                    // and "COM3" both give "COM3".
                     CallingForm.SelectedPort = port.Substring(
-                        port.IndexOf("COM"), port.IndexOf(" "));
+                        port.IndexOf("COM")).Split(' ')[0];
                     Close();
                 }
             }

@@ -16,9 +16,11 @@ namespace GAS
 
         /// <summary>
         /// Shared between the UI thread, receive threads and the chart thread. Each Flag pair below
-        /// (OutputFlag, RecOutputFlag) acts as a spin lock around one file.
+        /// (OutputFlag, RecOutputFlag) acts as a spin lock around one file; FlagLock makes testing
+        /// and taking one a single step.
         /// </summary>
         volatile bool LogFlag, RecordFlag, PrintFlag, OutputFlag, RecOutputFlag;
+        readonly object FlagLock = new object();
         volatile bool zFlag, wFlag;
         public String LocalLogDir;
         public String LocalRecDir;
@@ -375,9 +377,9 @@ namespace GAS
             {
                 ActionsOnConnect();
 
-                // sn_response holds the serial number from the last successful probe, which is not
-                // necessarily the selected port if several analyzers answered.
-                SerialNumber = sn_response;
+                // The serial number comes from the chosen port's entry: sn_response holds the one
+                // probed last, which need not be the chosen port if several analyzers answered.
+                SerialNumber = AvailableDevices.Find(d => d.StartsWith(SelectedPort + " - ")).Substring((SelectedPort + " - SBA5").Length);
 
                 label12.Font = new Font("Microsoft Sans Serif", 20F, FontStyle.Bold);
                 label12.Text = "SBA-5 SN:" + SerialNumber + " " + SelectedPort;
@@ -600,7 +602,7 @@ namespace GAS
             if (BigString.Contains(query))
             {
                 int sn_index = BigString.IndexOf("sn=");
-                if (sn_index != 0)
+                if (sn_index != -1)
                 {
 
                     // Substring throws when fewer than seven characters follow "sn=". This call
@@ -822,23 +824,18 @@ namespace GAS
                         String meas_str = NewestFullResponse.Substring(NewestFullResponse.IndexOf("M "));
                         String[] meas_arr = meas_str.Split(' ');
 
-                        foreach (String data in meas_arr)
+                        // Two spaces in a row produce an empty element. Such a line is
+                        // rejected, and the batch goes on with its next line.
+                        if (Array.Exists(meas_arr, String.IsNullOrEmpty))
                         {
-                            // Two spaces in a row produce an empty element. Such a line is
-                            // rejected, and the return leaves the whole method, so lines later in
-                            // the same batch are not processed, logged or recorded either.
-                            if (String.IsNullOrEmpty(data))
-                            {
-                                return;
-                            }
+                            continue;
                         }
 
                         // Eight elements are needed: "M" plus seven values. Extra trailing fields
-                        // are accepted and ignored. As above, the return ends processing of the
-                        // rest of the batch.
+                        // are accepted and ignored. As above, the rest of the batch goes on.
                         if (meas_arr.Length < 8)
                         {
-                            return;
+                            continue;
                         }
 
                         // These strings are handed to the chart as-is on the next AddNewPoint
@@ -853,13 +850,15 @@ namespace GAS
                         AirPressure = meas_arr[7];
 
                         // The seven table cells are queued with BeginInvoke in order, and the UI
-                        // thread runs them in queue order. Only the last one ends the table row
-                        // with "\r\n", and refreshText counts lines by that terminator.
+                        // thread runs them in queue order. They read this line's own fields, as
+                        // the shared ones may hold a later line's by then. Only the last one ends
+                        // the table row with "\r\n", and refreshText counts lines by that
+                        // terminator.
                         if (PrintFlag)
                         {
                             this.BeginInvoke((MethodInvoker)delegate
                             {
-                                textBox3.AppendText(ZeroAD + "\t");
+                                textBox3.AppendText(meas_arr[1] + "\t");
                             });
                         }
 
@@ -867,7 +866,7 @@ namespace GAS
                         {
                             this.BeginInvoke((MethodInvoker)delegate
                             {
-                                textBox3.AppendText(CurrentAD + "\t   ");
+                                textBox3.AppendText(meas_arr[2] + "\t   ");
                             });
                         }
 
@@ -875,7 +874,7 @@ namespace GAS
                         {
                             this.BeginInvoke((MethodInvoker)delegate
                             {
-                                textBox3.AppendText(CO2 + "\t  ");
+                                textBox3.AppendText(meas_arr[3] + "\t  ");
                             });
                         }
 
@@ -883,7 +882,7 @@ namespace GAS
                         {
                             this.BeginInvoke((MethodInvoker)delegate
                             {
-                                textBox3.AppendText(IRGATemp + "        ");
+                                textBox3.AppendText(meas_arr[4] + "        ");
                             });
                         }
 
@@ -891,7 +890,7 @@ namespace GAS
                         {
                             this.BeginInvoke((MethodInvoker)delegate
                             {
-                                textBox3.AppendText(Humidity + "\t  ");
+                                textBox3.AppendText(meas_arr[5] + "\t  ");
                             });
                         }
 
@@ -899,7 +898,7 @@ namespace GAS
                         {
                             this.BeginInvoke((MethodInvoker)delegate
                             {
-                                textBox3.AppendText(HumidSensTemp + "\t   ");
+                                textBox3.AppendText(meas_arr[6] + "\t   ");
                             });
                         }
 
@@ -907,7 +906,7 @@ namespace GAS
                         {
                             this.BeginInvoke((MethodInvoker)delegate
                             {
-                                textBox3.AppendText(AirPressure + "\r\n");
+                                textBox3.AppendText(meas_arr[7] + "\r\n");
                             });
                         }
 
@@ -1041,9 +1040,8 @@ namespace GAS
 
             // Forces the next send command to wait 0.5s to make sure that buffers are empty
             TimeSpan diff = DateTime.Now - TimeOfLastCommand;
-            // Only the milliseconds component of the TimeSpan is compared.
-            if (diff.Milliseconds < SendStringDelay)
-                Thread.Sleep(SendStringDelay - diff.Milliseconds);
+            if (diff.TotalMilliseconds < SendStringDelay)
+                Thread.Sleep(SendStringDelay - (int)diff.TotalMilliseconds);
 
             File.AppendAllText(ErrLogFilePath, "SendString(): " + serialPortSBA5.PortName + " sending command " + output + "." + "\r\n");
             SendStringFlag = true;
@@ -1065,8 +1063,11 @@ namespace GAS
         /// </summary>
         private void LogLock()
         {
-            do { } while (OutputFlag);
-            OutputFlag = true;
+            lock (FlagLock)
+            {
+                do { } while (OutputFlag);
+                OutputFlag = true;
+            }
         }
 
         private void LogUnlock()
@@ -1122,8 +1123,11 @@ namespace GAS
 
         private void RecLock()
         {
-            do { } while (RecOutputFlag);
-            RecOutputFlag = true;
+            lock (FlagLock)
+            {
+                do { } while (RecOutputFlag);
+                RecOutputFlag = true;
+            }
         }
 
         private void RecUnlock()
@@ -1302,7 +1306,7 @@ namespace GAS
 
         /// <summary>
         /// Copies the current automatic log to the chosen file, deletes it, and starts a new one
-        /// under the same naming rule. File.Copy throws if the chosen file already exists.
+        /// under the same naming rule. A chosen file that exists is overwritten, as the dialog asked.
         /// </summary>
         private void SaveLog_Btn_Click(object sender, EventArgs e)
         {
@@ -1318,12 +1322,17 @@ namespace GAS
 
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                // The copy must finish before EndLogging and the delete. The log flag stays on
-                // during the copy, so receive threads may still append to it.
-                File.Copy(LogFilePath, saveFileDialog1.FileName);
-                EndLogging();
-                File.Delete(LogFilePath);
-                BeginLogging();
+                // The log lock keeps receive threads from appending while the log is copied,
+                // deleted and begun again.
+                LogLock();
+                try
+                {
+                    File.Copy(LogFilePath, saveFileDialog1.FileName, true);
+                    EndLogging();
+                    File.Delete(LogFilePath);
+                    BeginLogging();
+                }
+                finally { LogUnlock(); }
             }
         }
 

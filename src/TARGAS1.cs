@@ -47,6 +47,8 @@ namespace GAS
             volatile bool PrintFlag;
             volatile bool OutputFlag;
             volatile bool RecOutputFlag;
+            // Makes testing and taking OutputFlag or RecOutputFlag a single step.
+            readonly object FlagLock = new object();
             volatile bool zFlag;
             volatile bool wFlag;
             volatile bool MiscMsgFlag;
@@ -371,8 +373,9 @@ namespace GAS
         {
             //measurement system quantities
             const int numSecs = 3600;
-            // 3600 points is one hour at one point per second. maxPoints is one less, so each trim
-            // leaves room for the next append.
+            // Each call adds twelve points to every series (see the loop below), so 3600 points
+            // are 300 calls: the five minutes that the X axis shows. maxPoints is one less, so
+            // each trim leaves room for the next append.
             const int maxPoints = numSecs - 1;
 
             // During W or Z states, every shown value is forced to "0", so the plot drops to zero
@@ -403,8 +406,8 @@ namespace GAS
 
             foreach (System.Windows.Forms.DataVisualization.Charting.Series series in chart1.Series)
             {
-                // The Y values are strings, which the chart converts. A blank value such as the
-                // padded PARi from other probe codes may not convert.
+                // The Y values are strings, which the chart converts. A null one, such as PARi
+                // from other probe codes, makes an empty point.
                 chart1.Series[(int)parameters.CO2r].Points.AddXY((pointIndex + 1), CO2r);
                 chart1.Series[(int)parameters.CO2d].Points.AddXY((pointIndex + 1), CO2d);
                 chart1.Series[(int)parameters.H2Or].Points.AddXY((pointIndex + 1), H2Or);
@@ -468,7 +471,8 @@ namespace GAS
                 {
                     ActionsOnConnect();
 
-                    SerialNumber = sn_response;
+                    // From the chosen port's entry: sn_response holds the analyzer probed last.
+                    SerialNumber = AvailableDevices.Find(d => d.StartsWith(SelectedPort + " - ")).Substring((SelectedPort + " - ").Length);
                     SerialNumber.Substring(4,4);
                     label12.Font = new System.Drawing.Font("Microsoft Sans Serif", 20F, System.Drawing.FontStyle.Bold);
                     // Takes the four characters after "TAR1" from the 8-character reply stored by
@@ -931,20 +935,18 @@ namespace GAS
 
                     if (LogFlag || RecordFlag || PrintFlag)
                     {
-                        // Field positions below are comma-split indexes of the measurement line.
-                        // Indexes 9, 13 and 14 are read whenever there are at least 8 fields, so a
-                        // shorter line throws here.
+                        // Field positions below are comma-split indexes of the measurement line,
+                        // up to 24.
                         if (NewestFullResponse.Contains("MH,"))
                         {
                             string[] dataArr;
                             dataArr = NewestFullResponse.Split(',');
 
-                            if (dataArr.Length < 8)
+                            if (dataArr.Length < 25)
                             {
-                                // This return leaves the whole method, so any further replies from
-                                // the same read are neither logged, recorded nor stored in
-                                // history.
-                                return;
+                                // A line too short for those fields is skipped, and any further
+                                // replies from the same read are still handled.
+                                continue;
                             }
 
                             CO2r = dataArr[4];
@@ -956,6 +958,9 @@ namespace GAS
                             // The H2O difference is rounded to one decimal place. For example,
                             // 12.4 − 12.1 is shown as 0.3.
                             H2Od = Convert.ToString(Math.Round((Convert.ToDouble(H2OA) - Convert.ToDouble(H2Or)), 1));
+                            // The table and status cells below read this line's own values: the UI
+                            // thread runs them later, when the shared fields may hold a later line's.
+                            string rowCO2d = CO2d, rowH2Od = H2Od;
 
                             Flow = dataArr[9];
 
@@ -982,51 +987,51 @@ namespace GAS
 
                                 if (PrintFlag)
                                 {
-                                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => textBox3.AppendText(CO2r + "\t   ")));
+                                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => textBox3.AppendText(dataArr[4] + "\t   ")));
                                 }
                                 if (PrintFlag)
                                 {
-                                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => textBox3.AppendText(CO2d + "\t   ")));
+                                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => textBox3.AppendText(rowCO2d + "\t   ")));
                                 }
                                 if (PrintFlag)
                                 {
-                                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => textBox3.AppendText(H2Or + "\t     ")));
+                                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => textBox3.AppendText(dataArr[6] + "\t     ")));
                                 }
                                 if (PrintFlag)
                                 {
-                                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => textBox3.AppendText(H2Od + "\t   ")));
+                                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => textBox3.AppendText(rowH2Od + "\t   ")));
                                 }
                                 if (PrintFlag)
                                 {
-                                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => textBox3.AppendText(PARi + "\t   ")));
+                                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => textBox3.AppendText(dataArr[16] + "\t   ")));
                                 }
                                 if (PrintFlag)
                                 {
-                                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => textBox3.AppendText(Flow + "       ")));
+                                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => textBox3.AppendText(dataArr[9] + "       ")));
                                 }
                                 if (PrintFlag)
                                 {
-                                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => textBox3.AppendText(Ci + "     ")));
+                                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => textBox3.AppendText(dataArr[24] + "     ")));
                                 }
                                 if (PrintFlag)
                                 {
-                                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => textBox3.AppendText(A + "\t")));
+                                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => textBox3.AppendText(dataArr[23] + "\t")));
                                 }
                                 if (PrintFlag)
                                 {
-                                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => textBox3.AppendText(Tcuv + "    ")));
+                                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => textBox3.AppendText(dataArr[18] + "    ")));
                                 }
                                 if (PrintFlag)
                                 {
-                                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => textBox3.AppendText(gs + "       ")));
+                                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => textBox3.AppendText(dataArr[22] + "       ")));
                                 }
                                 if (PrintFlag)
                                 {
-                                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => textBox3.AppendText(E + "       ")));
+                                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => textBox3.AppendText(dataArr[20] + "       ")));
                                 }
                                 if (PrintFlag)
                                 {
-                                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => textBox3.AppendText(Tleaf)));
+                                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => textBox3.AppendText(dataArr[19])));
                                 }
                                 if (PrintFlag)
                                 {
@@ -1068,7 +1073,7 @@ namespace GAS
                                 
                                 if (PrintFlag)
                                 {
-                                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => textBox1.Text = "W, " + CO2IRGATemp + ", " + H2OIRGATemp + System.Environment.NewLine));
+                                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => textBox1.Text = "W, " + dataArr[15] + ", " + dataArr[16] + System.Environment.NewLine));
                                 }
 
                             }
@@ -1081,39 +1086,39 @@ namespace GAS
 
                                 if (PrintFlag)
                                 {
-                                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => textBox1.Text = "Z, " + ZeroText + System.Environment.NewLine));
+                                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => textBox1.Text = "Z, " + dataArr[15] + System.Environment.NewLine));
                                 }
                             }
                             //extra PLC probes
                             else
                             {
-                                // For any other probe code, PARi is blanked so the table column
-                                // keeps its width. The leaf columns are not printed for these
-                                // codes.
-                                PARi = "    ";
+                                // Other probe codes carry no PARi: the chart leaves it empty,
+                                // and its table column is blanked to keep its width. The leaf
+                                // columns are not printed for these codes.
+                                PARi = null;
                                 if (PrintFlag)
                                 {
-                                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => textBox3.AppendText(CO2r + "\t   ")));
+                                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => textBox3.AppendText(dataArr[4] + "\t   ")));
                                 }
                                 if (PrintFlag)
                                 {
-                                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => textBox3.AppendText(CO2d + "\t   ")));
+                                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => textBox3.AppendText(rowCO2d + "\t   ")));
                                 }
                                 if (PrintFlag)
                                 {
-                                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => textBox3.AppendText(H2Or + "\t     ")));
+                                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => textBox3.AppendText(dataArr[6] + "\t     ")));
                                 }
                                 if (PrintFlag)
                                 {
-                                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => textBox3.AppendText(H2Od + "\t   ")));
+                                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => textBox3.AppendText(rowH2Od + "\t   ")));
                                 }
                                 if (PrintFlag)
                                 {
-                                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => textBox3.AppendText(PARi + "\t   ")));
+                                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => textBox3.AppendText("    \t   ")));
                                 }
                                 if (PrintFlag)
                                 {
-                                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => textBox3.AppendText(Flow + "       ")));
+                                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => textBox3.AppendText(dataArr[9] + "       ")));
                                 }
                                 if (PrintFlag)
                                 {
@@ -1412,8 +1417,11 @@ namespace GAS
             //Log
             private void LogLock()
             {
-                do {} while(OutputFlag);
-                OutputFlag = true;
+                lock (FlagLock)
+                {
+                    do {} while(OutputFlag);
+                    OutputFlag = true;
+                }
                 //Loop waiting until the file is released
                 return;
             }
@@ -1479,8 +1487,11 @@ namespace GAS
             //Record
             private void RecLock()
             {
-                do {} while(RecOutputFlag);
-                RecOutputFlag = true;
+                lock (FlagLock)
+                {
+                    do {} while(RecOutputFlag);
+                    RecOutputFlag = true;
+                }
                 return;
             }
             
@@ -1697,8 +1708,8 @@ namespace GAS
 
             /// <summary>
             /// Copies the running log to the chosen file, deletes the running file, and starts a
-            /// fresh log. File.Copy throws if the target already exists, because overwriting is not
-            /// allowed.
+            /// fresh log. A target that exists is overwritten, as the dialog asked. The log lock
+            /// keeps receive threads from appending meanwhile.
             /// </summary>
             private void SaveLog_Btn_Click(object sender, EventArgs e)
             {
@@ -1712,10 +1723,15 @@ namespace GAS
                 saveFileDialog1.RestoreDirectory = true;
                 if(saveFileDialog1.ShowDialog() == DialogResult.OK)
                 {
-                    File.Copy(LogFilePath, saveFileDialog1.FileName);
-                    EndLogging();
-                    File.Delete(LogFilePath);
-                    BeginLogging();
+                    LogLock();
+                    try
+                    {
+                        File.Copy(LogFilePath, saveFileDialog1.FileName, true);
+                        EndLogging();
+                        File.Delete(LogFilePath);
+                        BeginLogging();
+                    }
+                    finally { LogUnlock(); }
                 }
             }
 

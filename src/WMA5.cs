@@ -31,6 +31,8 @@ namespace GAS
         /// hence volatile.
         /// </summary>
         private volatile bool LogFlag, RecordFlag, PrintFlag, OutputFlag, RecOutputFlag, zFlag, wFlag;
+        // Makes testing and taking OutputFlag or RecOutputFlag a single step.
+        private readonly object FlagLock = new object();
         public string LocalLogDir, LocalRecDir, LogFilePath, RecordFilePath, LogFileName, RecordFileName;
 
         public List<string> AvailableDevices = new List<string>();
@@ -360,9 +362,10 @@ namespace GAS
             if (SelectedPort != "null")
             {
                 ActionsOnConnect();
-                SerialNumber = sn_response;
+                // From the chosen port's entry: sn_response holds the analyzer probed last.
+                SerialNumber = AvailableDevices.Find(d => d.StartsWith(SelectedPort + " - ")).Substring((SelectedPort + " - ").Length);
                 label12.Font = new System.Drawing.Font("Microsoft Sans Serif", 20, FontStyle.Bold);
-                // Relies on sn_response holding at least 9 characters. It shows the five
+                // Relies on the serial number holding at least 9 characters. It shows the five
                 // characters after the leading "WMA5" prefix.
                 label12.Text = "WMA-5 SN:" + SerialNumber.Substring(4, 5) + " " + SelectedPort;
 
@@ -878,15 +881,17 @@ namespace GAS
                     {
                         string[] data = NewestFullResponse.Split(',');
                         // An M2 line needs nine comma-separated fields: the tag, seven readings
-                        // and an error code. A shorter line returns from the whole method, so any
-                        // lines after it from the same read are not processed.
+                        // and an error code. A shorter line is skipped, and the lines after it
+                        // from the same read are still processed.
                         if (data.Length < 9)
                         {
-                            return;
+                            continue;
                         }
 
                         // Field order is CO2, H2O, O2, flow, aux voltage, H2O temperature, air
-                        // pressure, error. AddNewPoint plots these in the same order.
+                        // pressure, error. AddNewPoint plots these in the same order. The table
+                        // cells below read this line's own fields: the UI thread runs them later,
+                        // when the shared ones may hold a later line's.
                         CO2 = data[1];
                         H2O = data[2];
                         O2 = data[3];
@@ -900,49 +905,49 @@ namespace GAS
                         {
                             this.BeginInvoke(new MethodInvoker(delegate
                             {
-                                textBox3.AppendText(CO2 + "\t");
+                                textBox3.AppendText(data[1] + "\t");
                             }));
                         }
                         if (PrintFlag)
                         {
                             this.BeginInvoke(new MethodInvoker(delegate
                             {
-                                textBox3.AppendText(H2O + "\t");
+                                textBox3.AppendText(data[2] + "\t");
                             }));
                         }
                         if (PrintFlag)
                         {
                             this.BeginInvoke(new MethodInvoker(delegate
                             {
-                                textBox3.AppendText(O2 + "\t");
+                                textBox3.AppendText(data[3] + "\t");
                             }));
                         }
                         if (PrintFlag)
                         {
                             this.BeginInvoke(new MethodInvoker(delegate
                             {
-                                textBox3.AppendText(FlowRate + "\t");
+                                textBox3.AppendText(data[4] + "\t");
                             }));
                         }
                         if (PrintFlag)
                         {
                             this.BeginInvoke(new MethodInvoker(delegate
                             {
-                                textBox3.AppendText(Aux + "\t");
+                                textBox3.AppendText(data[5] + "\t");
                             }));
                         }
                         if (PrintFlag)
                         {
                             this.BeginInvoke(new MethodInvoker(delegate
                             {
-                                textBox3.AppendText(H2OSensor + "\t");
+                                textBox3.AppendText(data[6] + "\t");
                             }));
                         }
                         if (PrintFlag)
                         {
                             this.BeginInvoke(new MethodInvoker(delegate
                             {
-                                textBox3.AppendText(AirPressure + "\r\n");
+                                textBox3.AppendText(data[7] + "\r\n");
                             }));
                         }
                         // A full data line ends any zero or W state, so real values are plotted
@@ -984,7 +989,7 @@ namespace GAS
                     else if (NewestFullResponse.Contains("WMA5"))
                     {
                         // A WMA5 identification line clears the stored serial number here.
-                        // Start_Stream sets it again from sn_response.
+                        // Start_Stream sets it again from the chosen entry.
                         SerialNumber = "";
                         zFlag = false;
                         wFlag = false;
@@ -1089,9 +1094,12 @@ namespace GAS
         {
             // A spin flag serialises writes to the log file. Each LogLock must be paired with
             // LogUnlock, or later writers spin forever.
-            do { }
-            while (OutputFlag);
-            OutputFlag = true;
+            lock (FlagLock)
+            {
+                do { }
+                while (OutputFlag);
+                OutputFlag = true;
+            }
         }
 
         private void LogUnlock()
@@ -1147,9 +1155,12 @@ namespace GAS
         private void RecLock()
         {
             // Works the same way as LogLock, for the record file.
-            do { }
-            while (RecOutputFlag);
-            RecOutputFlag = true;
+            lock (FlagLock)
+            {
+                do { }
+                while (RecOutputFlag);
+                RecOutputFlag = true;
+            }
         }
 
         private void RecUnlock()
@@ -1341,12 +1352,18 @@ namespace GAS
             saveFileDialog.RestoreDirectory = true;
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                // File.Copy throws if the target already exists. The live log is then ended,
-                // deleted and started again, so a fresh log file begins after each save.
-                File.Copy(LogFilePath, saveFileDialog.FileName);
-                EndLogging();
-                File.Delete(LogFilePath);
-                BeginLogging();
+                // A target that exists is overwritten, as the dialog asked. The live log is then
+                // ended, deleted and started again, so a fresh log file begins after each save.
+                // The log lock keeps receive threads from appending meanwhile.
+                LogLock();
+                try
+                {
+                    File.Copy(LogFilePath, saveFileDialog.FileName, true);
+                    EndLogging();
+                    File.Delete(LogFilePath);
+                    BeginLogging();
+                }
+                finally { LogUnlock(); }
             }
         }
 

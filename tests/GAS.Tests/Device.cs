@@ -14,11 +14,12 @@ namespace GAS.Tests
     {
         readonly Process process;
         readonly List<string> received = new List<string>();
-        public readonly string Port;
+        public readonly string Port, Serial;
 
         public Device(string kind, int number, string serial)
         {
             Port = "/dev/ttyUSB-COM" + number;
+            Serial = serial;
             var script = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/device.sh"));
             process = Process.Start(new ProcessStartInfo("bash", script + " " + kind + " " + number + " " + serial)
             {

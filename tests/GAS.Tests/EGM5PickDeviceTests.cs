@@ -24,9 +24,14 @@ namespace GAS.Tests
         [Fact]
         public void ChoosingAComEntrySetsItsPort()
         {
-            var egm5 = OpenPicker("COM3 (EGM-5)");
-            Choose(0);
-            Assert.Equal("COM3", Ui.Run(() => egm5.SelectedPort));
+            // The port runs from "COM" to the next space or the end of the entry.
+            var entries = new Dictionary<string, string> { { "COM3 (EGM-5)", "COM3" }, { "COM4", "COM4" }, { "USB: COM12 (EGM-5)", "COM12" } };
+            foreach (var entry in entries)
+            {
+                var egm5 = OpenPicker(entry.Key);
+                Choose(0);
+                Assert.Equal(entry.Value, Ui.Run(() => egm5.SelectedPort));
+            }
         }
 
         [Fact]
