@@ -1507,7 +1507,7 @@ namespace GAS
                 form.ShowDialog(this);
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void Setting_Btn_Click(object sender, EventArgs e)
         {
             using (Form form = new SBA5_Settings(this))
                 form.ShowDialog(this);
@@ -2023,7 +2023,7 @@ namespace GAS
             this.Setting_Btn.TabIndex = 32;
             this.Setting_Btn.Text = "Settings";
             this.Setting_Btn.UseVisualStyleBackColor = true;
-            this.Setting_Btn.Click += new System.EventHandler(this.button2_Click);
+            this.Setting_Btn.Click += new System.EventHandler(this.Setting_Btn_Click);
             // 
             // Help_Btn
             // 

@@ -663,7 +663,7 @@ namespace GAS
             this.Setting_Btn.TabIndex = 32;
             this.Setting_Btn.Text = "Settings";
             this.Setting_Btn.UseVisualStyleBackColor = true;
-            this.Setting_Btn.Click += new System.EventHandler(this.button2_Click);
+            this.Setting_Btn.Click += new System.EventHandler(this.Setting_Btn_Click);
             // 
             // Help_Btn
             // 

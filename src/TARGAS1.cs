@@ -2015,7 +2015,7 @@ namespace GAS
                 }
             }
 
-            private void button2_Click(object sender, EventArgs e)
+            private void Setting_Btn_Click(object sender, EventArgs e)
             {
                 using (Form form = new TARGAS1_Settings(this))
                 {

@@ -1522,7 +1522,7 @@ namespace GAS
         }
 
         //Settings Button
-        private void button2_Click(object sender, EventArgs e)
+        private void Setting_Btn_Click(object sender, EventArgs e)
         {
             using (Form WMA5SettingsForm = new WMA5_Settings(this))
             {
@@ -2035,7 +2035,7 @@ namespace GAS
             this.Setting_Btn.TabIndex = 32;
             this.Setting_Btn.Text = "Settings";
             this.Setting_Btn.UseVisualStyleBackColor = true;
-            this.Setting_Btn.Click += new EventHandler(this.button2_Click);
+            this.Setting_Btn.Click += new EventHandler(this.Setting_Btn_Click);
             // 
             // Help_Btn
             // 

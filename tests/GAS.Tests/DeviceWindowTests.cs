@@ -89,7 +89,7 @@ namespace GAS.Tests
         public void SettingsMoveTheLegendAndAxisAndAreKeptForTheNextWindow()
         {
             var window = OpenFromMenu();
-            Ui.Handler(window, "button2_Click", EventArgs.Empty);
+            Ui.Handler(window, "Setting_Btn_Click", EventArgs.Empty);
             var settings = Ui.WaitForm<TSettings>();
             var grid = Ui.Field<DataGridView>(settings, "dataGridLimits");
             Ui.Run(() => grid.Rows[DefaultRow].Cells[2].Value = "abc");
@@ -171,7 +171,7 @@ namespace GAS.Tests
             Properties.Settings.Default.Reload();
 
             var window = OpenFromMenu();
-            Ui.Handler(window, "button2_Click", EventArgs.Empty);
+            Ui.Handler(window, "Setting_Btn_Click", EventArgs.Empty);
             var settings = Ui.WaitForm<SBA5_Settings>();
             Ui.Run(() => Ui.Field<DataGridView>(settings, "dataGridLimits").Rows[DefaultRow].Cells[2].Value = "600");
             Ui.Click(settings, "OK");
