@@ -582,9 +582,9 @@ namespace GAS
 
             //Splice together recently sent messages
             String BigString = "";
-            // 100 equals the history length, so with no reply after the command the join loop
-            // below runs zero times and BigString stays empty.
-            int query_index = 100;
+            // With no reply after the command, query_index stays at the history length, so the
+            // join loop below runs zero times and BigString stays empty.
+            int query_index = buffer_length;
             // Scanning downward leaves query_index at the lowest qualifying index, which is the
             // oldest reply. Index 0 is never examined.
             for (int i = ResponseHistory_Timestamp.Length - 1; i > 0; i--)

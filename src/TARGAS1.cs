@@ -685,7 +685,7 @@ namespace GAS
 
                 // The start value equals buffer_length, so when no entry is newer than the
                 // request, the join loop below runs zero times and the response stays empty.
-                int seek = 100;
+                int seek = buffer_length;
                 // The loop runs from newest to oldest and keeps overwriting seek, so it ends on
                 // the oldest entry at or after TimeOfReq. Index 0 is never tested.
                 for (int i = ResponseHistory_Timestamp.Length - 1; i > 0; i--)

@@ -588,12 +588,12 @@ namespace GAS
             SendString(send);
             Thread.Sleep(sleep);
             string responseString = "";
-            int index = 100;
+            int index = buffer_length;
 
             // Walks the history from newest to oldest and keeps overwriting index, so it ends on
             // the oldest slot stamped at or after the command. Slot 0 is never tested because the
-            // loop stops at i > 0. If no slot is new enough, index stays at 100 (the buffer
-            // length), the next loop adds nothing and the search fails.
+            // loop stops at i > 0. If no slot is new enough, index stays at buffer_length, the
+            // next loop adds nothing and the search fails.
             for (int i = ResponseHistory_Timestamp.Length - 1; i > 0; i--)
             {
                 if (ResponseHistory_Timestamp[i] >= TimeofCmd)
