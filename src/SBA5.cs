@@ -1290,8 +1290,7 @@ namespace GAS
 
             if (SelectedPort != "null")
             {
-                ThreadStart a = new ThreadStart(AddDataThreadLoop);
-                addDataRunner = new Thread(a);
+                addDataRunner = new Thread(AddDataThreadLoop);
                 addDataDel += new AddDataDelegate(AddData);
                 if (addDataRunner.IsAlive)
                 {

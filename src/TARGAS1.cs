@@ -473,7 +473,6 @@ namespace GAS
 
                     // From the chosen port's entry: sn_response holds the analyzer probed last.
                     SerialNumber = AvailableDevices.Find(d => d.StartsWith(SelectedPort + " - ")).Substring((SelectedPort + " - ").Length);
-                    SerialNumber.Substring(4,4);
                     label12.Font = new System.Drawing.Font("Microsoft Sans Serif", 20F, System.Drawing.FontStyle.Bold);
                     // Takes the four characters after "TAR1" from the 8-character reply stored by
                     // FindResponse.
@@ -581,7 +580,7 @@ namespace GAS
                     // Closing the dialog without choosing leaves it at "null".
                     using (Form form = new TARGAS1_PickDevice(this))
                     {
-                        var result = form.ShowDialog(this);
+                        form.ShowDialog(this);
                     }
                     Connect_Btn.Enabled = false;
                     Connect_Btn.FlatStyle = FlatStyle.Flat;
@@ -1690,8 +1689,7 @@ namespace GAS
 
                 if (SelectedPort != "null")
                 {
-                    ThreadStart addDataRef = new ThreadStart(AddDataThreadLoop);
-                    addDataRunner = new Thread(addDataRef);
+                    addDataRunner = new Thread(AddDataThreadLoop);
                     addDataDel += new AddDataDelegate(AddData);
                     // A thread that has just been created is never alive, so Start always runs
                     // here.
@@ -2009,9 +2007,9 @@ namespace GAS
 
             private void Help_Btn_Click(object sender, EventArgs e)
             {
-                using (Form form2 = new Help())
+                using (Form form = new Help())
                 {
-                    var result = form2.ShowDialog(this);
+                    form.ShowDialog(this);
                 }
             }
 
@@ -2019,7 +2017,7 @@ namespace GAS
             {
                 using (Form form = new TARGAS1_Settings(this))
                 {
-                    var result = form.ShowDialog(this);
+                    form.ShowDialog(this);
                 }
             }
         //************End of button click functions***********

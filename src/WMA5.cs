@@ -1322,9 +1322,8 @@ namespace GAS
             {
                 // A new graph thread is created on each connect. It adds another AddData
                 // subscription to addDataDel.
-                ThreadStart addData1 = new ThreadStart(AddDataThreadLoop);
                 //Begin Initial Graph Behavior
-                addDataRunner = new Thread(addData1);
+                addDataRunner = new Thread(AddDataThreadLoop);
                 addDataDel += new AddDataDelegate(AddData);
                 // A newly constructed thread is never alive, so Start runs here.
                 if (addDataRunner.IsAlive)
