@@ -21,10 +21,8 @@ namespace GAS
 
         public WMA5_Advanced _advanced;
 
-        public string ErrLogPath = (Environment.GetFolderPath(Environment.SpecialFolder.
-            Personal) + "\\GAS\\");
-        public string ErrLogFilePath = Environment.GetFolderPath(Environment.SpecialFolder.
-            Personal) + "\\GAS\\ErrLog_WMA-5.txt";
+        public string ErrLogPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\GAS\\";
+        public string ErrLogFilePath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\GAS\\ErrLog_WMA-5.txt";
 
         /// <summary>
         /// Set and read from the receive thread, the graph thread and the UI thread without locks,
@@ -1115,8 +1113,7 @@ namespace GAS
             // The log file is named after the serial number and kept in Documents\GAS. If the name
             // is taken, a numeric suffix is added or replaced.
             string tempFileName = "Log-" + SerialNumber;
-            string tempFilePath = (Environment.GetFolderPath(Environment.SpecialFolder.
-                Personal) + "\\GAS\\" + tempFileName + ".txt");
+            string tempFilePath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\GAS\\" + tempFileName + ".txt";
             int addNumberTo = 0;
             int dashCount = 0;
             // For example, if "Log-WMA512345" exists, the next try is "Log-WMA512345-1". On later
@@ -1134,8 +1131,7 @@ namespace GAS
                     tempFileName = tempFileName.Substring(0, tempFileName.LastIndexOf("-"));
                 }
                 tempFileName = tempFileName + "-" + addNumberTo.ToString();
-                tempFilePath = (Environment.GetFolderPath(Environment.SpecialFolder.
-                    Personal) + "\\GAS\\" + tempFileName + ".txt");
+                tempFilePath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\GAS\\" + tempFileName + ".txt";
             }
             LogFileName = tempFileName;
             LogFilePath = tempFilePath;
