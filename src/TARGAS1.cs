@@ -1146,15 +1146,15 @@ namespace GAS
                                 if (Convert.ToDouble(Probe) != 0)
                                 {
                                     
-                                    int SlashCnt = 0;
+                                    int CommaCnt = 0;
                                     int SubCnt = 0;
                                     for (int i = 0; i < NewestFullResponse.Length; i++)
                                     {
                                         SubCnt++;
                                         if (NewestFullResponse[i] == ',')
                                         {
-                                            SlashCnt++;
-                                            if (SlashCnt == 14)
+                                            CommaCnt++;
+                                            if (CommaCnt == 14)
                                             {
                                                 MiscText = NewestFullResponse.Substring(SubCnt);
                                             }
